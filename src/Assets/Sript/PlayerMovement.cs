@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class PlayerMovement : MonoBehaviour
 {
+    public float moveSpeed = 5f;
+    public Animator animator;
+    private bool moveUp, moveDown, moveLeft, moveRight;
+    private int direction;
+
     private void Update()
     {
         inputMove();

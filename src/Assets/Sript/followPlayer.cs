@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class followPlayer : MonoBehaviour
 {
+    public GameObject player;
 
     // Update is called once per frame
     void Update()
