@@ -10,7 +10,7 @@ public partial class PlayerMovement : MonoBehaviour
     private void Update()
     {
         inputMove();
-        returnAnimationVar();
+        setAnimationVar();
     }
 
     private void FixedUpdate()
@@ -88,7 +88,7 @@ public partial class PlayerMovement : MonoBehaviour
         return false;
     }
 
-    private void returnAnimationVar()
+    private void setAnimationVar()
     {
         this.animator.SetBool("Move Right", moveRight);
         this.animator.SetBool("Move Left", moveLeft);
